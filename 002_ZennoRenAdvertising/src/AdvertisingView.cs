@@ -1,0 +1,36 @@
+using Android.Content;
+using Android.Gms.Ads;
+using Android.Widget;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+using AdView = Xamarin.Forms.View;
+
+namespace ZennoRen.Advertising
+{
+    /// <summary>
+    /// Xamarin.Forms element that the exported AdvertisingRenderer turns into a native banner;
+    /// AdUnitType names the key looked up in the configured ad units.
+    /// </summary>
+    public class AdvertisingView : AdView
+    {
+        private static readonly string cDefaultValue = "";
+
+        public static readonly BindableProperty adUnitTypeProperty = BindableProperty.Create(
+            "AdUnitType",
+            typeof(string),
+            typeof(AdvertisingView),
+            cDefaultValue,
+            BindingMode.OneWay);
+
+        public string AdUnitType
+        {
+            
+            // Defaults to an empty string, so an unset element asks for the ad unit keyed by an
+            // empty string.
+            get => (string)GetValue(adUnitTypeProperty);
+
+            set => SetValue(adUnitTypeProperty, value);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZennoRen.EasyGrader.DataAccess.Model
+{
+    /// <summary>
+    /// Shared by Band and Scale so code can read and set the key of either model through one type.
+    /// </summary>
+    public interface IBaseModel<I>
+    {
+        I Id { get; set; }
+    }
+}
