@@ -65,6 +65,11 @@ namespace ZennoRen.EasyGrader.DataAccess.SqliteNetPcl
                     connection.CreateTable<Band>(CreateFlags.AllImplicit | CreateFlags.AutoIncPK);
                 }
 
+                // Map the implicit Id keys also when the tables already existed, so updates by Id
+                // work after a restart.
+                connection.GetMapping<Scale>(CreateFlags.AllImplicit | CreateFlags.AutoIncPK);
+                connection.GetMapping<Band>(CreateFlags.AllImplicit | CreateFlags.AutoIncPK);
+
                 // Get the counts in each table
                 int scaleCount = connection.Table<Scale>().Count();
                 // Seeding triggers when either count is below one, so one empty table is enough to

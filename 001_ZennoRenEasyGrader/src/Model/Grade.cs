@@ -100,10 +100,10 @@ namespace ZennoRen.EasyGrader.Model
             set
             {
                 // Zero or a negative total is ignored without any change notice. This keeps the
-                // division in NumericGrade from ever having a zero divisor.
-                if (value > 0)
+                // division in NumericGrade from ever having a zero divisor. The same total again,
+                // as a two-way binding sends back, keeps the counts.
+                if (value > 0 && SetProperty(ref myTotalQuestionCount, value))
                 {
-                    SetProperty(ref myTotalQuestionCount, value);
                     // A new total resets the counts to all correct and none incorrect. Any counts
                     // entered before are discarded.
                     SetProperty(ref myCorrectAnswerCount, myTotalQuestionCount, nameof(CorrectAnswerCount));

@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ZennoRen.EasyGrader.Fonts;
 
 namespace ZennoRen.EasyGrader.Themes
 {

@@ -2,19 +2,11 @@ using ZennoRen.EasyGrader.Model;
 using ZennoRen.EasyGrader.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ZennoRen.EasyGrader.Assets;
 
 namespace ZennoRen.EasyGrader.View
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ChartPage : ContentPage
     {
-        public Course Course { get; set; }
-        public ChartPage()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateGradeItemTemplate()
         {
             // The factory runs once per created cell, so every row gets its own grid and labels.

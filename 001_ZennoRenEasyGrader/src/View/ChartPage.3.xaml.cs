@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ZennoRen.EasyGrader.View
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ChartPage : ContentPage
 	{
         /// <summary>

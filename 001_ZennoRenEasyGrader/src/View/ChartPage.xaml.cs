@@ -1,7 +1,6 @@
 using ZennoRen.EasyGrader.Model;
 using ZennoRen.EasyGrader.ViewModel;
 using Syncfusion.SfNumericUpDown.XForms;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -21,10 +20,11 @@ namespace ZennoRen.EasyGrader.View
 
         private void BindChart()
         {
-            SetBinding(TitleProperty, nameof(ChartPageViewModel.Title));
+            this.SetBinding(TitleProperty, nameof(ChartPageViewModel.Title));
             // The path goes through the Grades property and then its own Grades list, so replacing
             // the Grades object on the view model re-resolves the list through the binding.
             ChartDataArea.SetBinding(ListView.ItemsSourceProperty, "Grades.Grades");
+            ChartDataArea.ItemTemplate = CreateGradeItemTemplate();
             // TwoWay lets typed values flow back into TotalQuestionCount; preset buttons change
             // the same property through SetTotal.
             TotalEntry.SetBinding(SfNumericUpDown.ValueProperty, "Grades.TotalQuestionCount", BindingMode.TwoWay);

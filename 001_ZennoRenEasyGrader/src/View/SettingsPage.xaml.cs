@@ -11,6 +11,7 @@ namespace ZennoRen.EasyGrader.View {
         public SettingsPage() {
             InitializeComponent();
             BindingContext = SettingsViewModel = new SettingsViewModel();
+            BandList.ItemTemplate = new DataTemplate(new GradeBandTemplate().LoadDataTemplate);
         }
 
         public SettingsViewModel SettingsViewModel { get; }

@@ -1,0 +1,9 @@
+namespace ZennoRen.Services.Theme
+{
+    public enum ThemeType
+    {
+        Default,
+        Dark,
+        White
+    }
+}
