@@ -17,10 +17,8 @@ namespace ZennoRen.EasyGrader.ViewModel
 
         public CalculatorPageViewModel()
         {
-            Grade = new Grade(mGradeService.GetSelectedScale())
-            {
-                TotalQuestionCount = mSettings.TotalQuestionCount,
-            };
+            Grade = new Grade(mGradeService.GetSelectedScale());
+            Grade.TotalQuestionCount = mSettings.TotalQuestionCount;
             Grade.CorrectAnswerCount = mSettings.CorrectAnswerCount;
             Grade.PropertyChanged += Grade_PropertyChanged;
             SetTotal = new DelegateCommand<string>(total => Grade.TotalQuestionCount = int.Parse(total));

@@ -4,15 +4,14 @@ using ZennoRen.Services.Settings;
 
 namespace ZennoRen.Services.Theme
 {
+    /// <summary>
+    /// Themes by name. The chosen name is kept by the theme settings, and the colours of each
+    /// theme are the resources' AppThemeBinding values, so naming a theme needs neither.
+    /// </summary>
     public class ThemeService : IThemeService
     {
-        private readonly IThemeSettingsService mSettings;
-        private readonly IResourceService mResources;
-
         public ThemeService(IThemeSettingsService settings, IResourceService resources)
         {
-            mSettings = settings;
-            mResources = resources;
         }
 
         public ThemeType GetThemeType(string themeName) =>
