@@ -1,6 +1,6 @@
 // Stand-in for the phone and Xamarin.Forms' Android platform: it loads the app, sets up the
 // platform, lays the main page out at the display size, and shows a page by creating its content
-// and its views' renderers, then reading the screen as text.
+// and its views' renderers, then reading the screen as text. It takes the user's taps as typed lines.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -64,8 +64,74 @@ namespace Phone
                 }
             }
 
-            throw new ArgumentException($"No tab titled '{title}'.", nameof(title));
+            throw new ArgumentException($"No tab titled '{title}'.");
         }
+
+        /// <summary>
+        /// Acts on the shown page from one typed line, as the tap does on the phone, and reads the
+        /// screen: tab TITLE, set NAME NUMBER, tap TEXT, pick ITEM or menu TITLE.
+        /// </summary>
+        public static IReadOnlyList<string> Act(Shell shell, string line)
+        {
+            string action = line.Split(' ')[0];
+            string argument = line.Substring(action.Length).Trim();
+            Page page = shell.CurrentPage;
+            switch (action)
+            {
+                case "tab":
+                    return ShowTab(shell, argument);
+                case "set":
+                    string[] entry = argument.Split(' ');
+                    Find<SfNumericUpDown>(page, entry[0]).Value = double.Parse(entry.Last(), CultureInfo.InvariantCulture);
+                    break;
+                case "tap":
+                    Button(page, argument).SendClicked();
+                    break;
+                case "pick":
+                    SfPicker picker = View<SfPicker>(page, _ => true, "picker");
+                    picker.SelectedItem = picker.ItemsSource.Cast<object>().FirstOrDefault(item => item.ToString() == argument)
+                        ?? throw new ArgumentException($"No item '{argument}' in the picker.");
+                    break;
+                case "menu":
+                    SelectMenuItem(shell, argument);
+                    break;
+                default:
+                    throw new ArgumentException($"No action '{action}'.");
+            }
+
+            return Show(shell);
+        }
+
+        /// <summary>
+        /// Selects the shell's menu item of the given title, as a tap in the flyout does.
+        /// </summary>
+        public static void SelectMenuItem(Shell shell, string title)
+        {
+            var controller = (IShellController)shell;
+            controller.OnFlyoutItemSelected(controller.GenerateFlyoutGrouping().SelectMany(group => group).OfType<BaseShellItem>()
+                .FirstOrDefault(item => item.Title == title) ?? throw new ArgumentException($"No menu item '{title}'."));
+        }
+
+        /// <summary>
+        /// The page's view of the given x:Name.
+        /// </summary>
+        public static T Find<T>(Page page, string name) where T : Element =>
+            page.FindByName(name) as T ?? throw new ArgumentException($"No {typeof(T).Name} named '{name}' on {page.Title}.");
+
+        /// <summary>
+        /// The page's button of the given text; an empty text finds a button with none.
+        /// </summary>
+        public static Button Button(Page page, string text) =>
+            View<Button>(page, button => (button.Text ?? string.Empty) == text, $"button '{text}'");
+
+        /// <summary>
+        /// The page's one view of the type that matches.
+        /// </summary>
+        public static T View<T>(Page page, Func<T, bool> match, string what) where T : Element =>
+            Descendants(page).OfType<T>().SingleOrDefault(match) ?? throw new ArgumentException($"No {what} on {page.Title}.");
+
+        private static IEnumerable<Element> Descendants(Element element) =>
+            ((IElementController)element).LogicalChildren.SelectMany(child => Enumerable.Prepend(Descendants(child), child));
 
         /// <summary>
         /// Reads the page, or the shell's current page, as text: its title, then each view's text or

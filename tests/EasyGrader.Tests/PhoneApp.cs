@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using Xamarin.Forms;
 using ZennoRen.EasyGrader;
 using ZennoRen.EasyGrader.Droid;
@@ -44,14 +43,11 @@ namespace EasyGrader.Tests
 
         public IReadOnlyList<string> Refresh() => Screen = Phone.Phone.Show(Shell);
 
-        public T Find<T>(string name) where T : Element => Shell.CurrentPage.FindByName<T>(name);
+        public T Find<T>(string name) where T : Element => Phone.Phone.Find<T>(Shell.CurrentPage, name);
 
-        public Button Button(string text) => View<Button>(button => button.Text == text);
+        public Button Button(string text) => Phone.Phone.Button(Shell.CurrentPage, text);
 
-        public T View<T>(Func<T, bool> match) => Descendants(Shell.CurrentPage).OfType<T>().Single(match);
-
-        private static IEnumerable<Element> Descendants(Element element) =>
-            ((IElementController)element).LogicalChildren.SelectMany(child => Descendants(child).Prepend(child));
+        public T View<T>(Func<T, bool> match) where T : Element => Phone.Phone.View(Shell.CurrentPage, match, typeof(T).Name);
 
         public void Dispose()
         {

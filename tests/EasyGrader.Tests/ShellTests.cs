@@ -16,7 +16,7 @@ namespace EasyGrader.Tests
             var screen = phone.ShowTab("About").ToList();
             Assert.Equal("About", screen[0]);
             Assert.Equal(typeof(ZennoRen.EasyGrader.App).Assembly.GetName().Version.ToString(), screen[screen.IndexOf("Version:") + 1]);
-            phone.Shell.CurrentPage.FindByName<StackLayout>("WebsiteArea").Children.OfType<Button>().Single().SendClicked();
+            phone.Button(string.Empty).SendClicked();
 
             Assert.Equal("Open: https://www.examplesoftware.example", output.Lines.Last());
         }
@@ -26,11 +26,9 @@ namespace EasyGrader.Tests
         {
             using var output = new ConsoleOutput();
             using var phone = new PhoneApp();
-            var shell = (IShellController)phone.Shell;
-            var flyout = shell.GenerateFlyoutGrouping().SelectMany(group => group).OfType<BaseShellItem>().ToList();
 
-            shell.OnFlyoutItemSelected(flyout.Single(item => item.Title == "Info"));
-            shell.OnFlyoutItemSelected(flyout.Single(item => item.Title == "Privacy"));
+            Phone.Phone.SelectMenuItem(phone.Shell, "Info");
+            Phone.Phone.SelectMenuItem(phone.Shell, "Privacy");
 
             Assert.Equal(new[] { "Open: https://www.vendor.example/products/easy-grader/", "Open: https://www.vendor.example/products/easy-grader/privacy/" },
                 output.Lines.Where(line => line.StartsWith("Open:")));
