@@ -9,7 +9,6 @@ namespace ZennoRen.EasyGrader.Services
     public class SettingsService : ISettingsService
     {
         private const int DefaultQuestionCount = 10;
-        private const string DefaultScaleName = "Standard";
 
         public int TotalQuestionCount
         {
@@ -25,7 +24,7 @@ namespace ZennoRen.EasyGrader.Services
 
         public string SelectedScaleName
         {
-            get => Preferences.Get(nameof(SelectedScaleName), DefaultScaleName);
+            get => Preferences.Get(nameof(SelectedScaleName), StandardGradingScales.StandardScaleName);
             set => Preferences.Set(nameof(SelectedScaleName), value);
         }
 

@@ -9,12 +9,17 @@ namespace ZennoRen.EasyGrader.Services
     public static class StandardGradingScales
     {
         /// <summary>
+        /// The name of the Standard scale, the default choice.
+        /// </summary>
+        public const string StandardScaleName = "Standard";
+
+        /// <summary>
         /// The Standard scale, with the bands that the store is seeded with.
         /// </summary>
         public static GradeScale GetStandardScale() => new GradeScale
         {
             Id = 1,
-            Name = "Standard",
+            Name = StandardScaleName,
             Bands = new List<GradeBand>
             {
                 new GradeBand { Score = 100, Grade = "A+", Point = 4, Description = "Excellent" },

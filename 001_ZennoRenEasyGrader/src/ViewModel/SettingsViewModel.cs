@@ -14,8 +14,6 @@ namespace ZennoRen.EasyGrader.ViewModel
     /// </summary>
     public class SettingsViewModel : BindableBase, ISettingsPageViewModel
     {
-        private const string DefaultScaleName = "Standard";
-
         private readonly IGradeScaleDataService mDataService = DependencyService.Resolve<IGradeScaleDataService>();
         private readonly ISettingsService mSettings = DependencyService.Resolve<ISettingsService>();
         private string mSelectedScaleName;
@@ -28,8 +26,8 @@ namespace ZennoRen.EasyGrader.ViewModel
             SaveCommand = new DelegateCommand(() => mSettings.SelectedScaleName = SelectedScaleName);
             SetDefaultCommand = new DelegateCommand(() =>
             {
-                SelectedScaleName = DefaultScaleName;
-                mSettings.SelectedScaleName = DefaultScaleName;
+                SelectedScaleName = StandardGradingScales.StandardScaleName;
+                mSettings.SelectedScaleName = StandardGradingScales.StandardScaleName;
             });
         }
 
