@@ -8,6 +8,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -82,15 +83,17 @@ namespace Phone
     }
 
     /// <summary>
-    /// The phone's one fixed display: 1080 by 1920 pixels at density 3.
+    /// The phone's one fixed display, as the device's Xamarin.Essentials gives it.
     /// </summary>
     public class PhoneDeviceInfo : DeviceInfo
     {
-        public override Size PixelScreenSize => new Size(1080, 1920);
+        private static readonly DisplayInfo sDisplay = DeviceDisplay.MainDisplayInfo;
 
-        public override Size ScaledScreenSize => new Size(360, 640);
+        public override Size PixelScreenSize => new Size(sDisplay.Width, sDisplay.Height);
 
-        public override double ScalingFactor => 3;
+        public override Size ScaledScreenSize => new Size(sDisplay.Width / sDisplay.Density, sDisplay.Height / sDisplay.Density);
+
+        public override double ScalingFactor => sDisplay.Density;
     }
 
     public class SystemResourcesProvider : ISystemResourcesProvider
