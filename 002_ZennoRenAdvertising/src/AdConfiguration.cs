@@ -88,17 +88,14 @@ namespace ZennoRen.Advertising
         {
             AppId = appId;
 
-            // The setter filters a copy, but the next line swaps in the caller's unfiltered list,
-            // so empty ids and later outside edits reach DeviceIds.
+            // The setters keep filtered copies, so empty ids and later outside edits do not reach
+            // DeviceIds.
             List<string> ids = deviceIds ?? new List<string>();
             DeviceIds = ids;
-            mDeviceIds = ids;
 
-            // Same as for device ids: the caller's dictionary replaces the filtered copy, keeping
-            // empty keys or values.
+            // Same as for device ids: empty keys or values are left out of AdUnits.
             Dictionary<string, string> adUnits1 = adUnits ?? new Dictionary<string, string>();
             AdUnits = adUnits1;
-            mAdUnits = adUnits1;
         }
     }
 }

@@ -27,8 +27,8 @@ namespace ZennoRen.Advertising
         }
 
         /// <summary>
-        /// Mode is decided once at construction: a valid setup with any device ids gives Test,
-        /// otherwise Production; an invalid one gives Disabled.
+        /// Mode is decided once at construction: a valid setup with any non-empty device id gives
+        /// Test, otherwise Production; an invalid one gives Disabled.
         /// </summary>
         private void Initialize(ProviderFilter filter)
         {
@@ -36,9 +36,7 @@ namespace ZennoRen.Advertising
 
             if (filter.Validate(Configuration))
             {
-                // Counts raw entries, so a list holding only empty strings still selects Test
-                // mode.
-                AdvertisingMode = Configuration.DeviceIds.Count > 0
+                AdvertisingMode = Configuration.HasTestDevices
                             ? AdvertisingMode.Test
                             : AdvertisingMode.Production;
             }

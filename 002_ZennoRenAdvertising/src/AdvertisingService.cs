@@ -81,8 +81,10 @@ namespace ZennoRen.Advertising
                             try
                             {
                                 // Each id is tried separately so one bad value does not stop the
-                                // rest.
-                                MobileAds.RequestConfiguration.TestDeviceIds.Add(id);
+                                // rest. The SDK hands out copies, so the ids are set by a new
+                                // configuration.
+                                var ids = new List<string>(MobileAds.RequestConfiguration.TestDeviceIds) { id };
+                                MobileAds.RequestConfiguration = MobileAds.RequestConfiguration.ToBuilder().SetTestDeviceIds(ids).Build();
                             }
                             catch (Exception e)
                             {

@@ -1,5 +1,7 @@
 // Stand-in for Google Mobile Ads for Xamarin.Android (Android.Gms.Ads): no ad network is reached;
 // each object keeps what is done to it (initialization, test devices, ad unit, loaded request).
+// As in the SDK, a RequestConfiguration is fixed once built and hands out copies of its test
+// device ids.
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +11,7 @@ namespace Android.Gms.Ads
     {
         public static bool IsInitialized { get; private set; }
 
-        public static RequestConfiguration RequestConfiguration { get; } = new RequestConfiguration();
+        public static RequestConfiguration RequestConfiguration { get; set; } = new RequestConfiguration.Builder().Build();
 
         public static void Initialize(Content.Context context)
         {
@@ -19,7 +21,29 @@ namespace Android.Gms.Ads
 
     public class RequestConfiguration
     {
-        public IList<string> TestDeviceIds { get; } = new List<string>();
+        private readonly List<string> mTestDeviceIds;
+
+        private RequestConfiguration(List<string> testDeviceIds)
+        {
+            mTestDeviceIds = testDeviceIds;
+        }
+
+        public IList<string> TestDeviceIds => new List<string>(mTestDeviceIds);
+
+        public Builder ToBuilder() => new Builder().SetTestDeviceIds(mTestDeviceIds);
+
+        public class Builder
+        {
+            private List<string> mTestDeviceIds = new List<string>();
+
+            public Builder SetTestDeviceIds(IList<string> testDeviceIds)
+            {
+                mTestDeviceIds = new List<string>(testDeviceIds);
+                return this;
+            }
+
+            public RequestConfiguration Build() => new RequestConfiguration(mTestDeviceIds);
+        }
     }
 
     public class AdSize

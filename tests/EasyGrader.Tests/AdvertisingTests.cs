@@ -47,6 +47,8 @@ namespace EasyGrader.Tests
             AdvertisingService production = MakeService(cAppId, cUnitId);
             Assert.Equal(AdvertisingMode.Production, production.AdvertisingMode);
             Assert.True(production.IsInitialized);
+
+            Assert.Equal(AdvertisingMode.Production, MakeService(cAppId, cUnitId, "", "").AdvertisingMode);
         }
 
         [Theory]
