@@ -16,19 +16,19 @@ namespace ZennoRen.EasyGrader.DataAccess.SqliteNetPcl
         public string DataSource { get; private set; }
 
         /// <summary>
-        /// Both branches of this constructor mark the store as in memory. A null name gives the
-        /// plain ":memory:" source. A name is put into a URI-style source string with a private
-        /// cache.
+        /// Both branches of this constructor mark the store as in memory. A null name gives a new
+        /// unique name. A name is put into a URI source string, which names the store in memory
+        /// instead of a file.
         /// </summary>
         public ConnectionBuilder(string dbName=null)
         {
             if (dbName == null)
             {
-                DataSource = ":memory:";
+                DataSource = string.Format("file:{0}?mode=memory", Guid.NewGuid().ToString("N"));
             }
             else
             {
-                DataSource = string.Format("Data Source={0};Mode=Memory;Cache=Private", dbName);
+                DataSource = string.Format("file:{0}?mode=memory", dbName);
             }
             IsInMemory = true;
         }
@@ -60,14 +60,15 @@ namespace ZennoRen.EasyGrader.DataAccess.SqliteNetPcl
 
         /// <summary>
         /// Both variants store DateTime as ticks (the false argument) and use the same date format.
-        /// In-memory uses FullMutex with a private cache; a file uses a shared cache.
+        /// In-memory uses FullMutex with a shared cache, so all its connections see one store; a
+        /// file uses a shared cache.
         /// </summary>
         public SQLiteConnectionString GetConnectionString()
         {
             if (IsInMemory)
             {
                 return new SQLiteConnectionString(DataSource,
-                    SQLiteOpenFlags.Create | SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.FullMutex | SQLiteOpenFlags.PrivateCache,
+                    SQLiteOpenFlags.Create | SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.FullMutex | SQLiteOpenFlags.SharedCache | SQLiteOpenFlags.Uri,
                     false, null, null, null, null, "yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff", true);
             }
             else

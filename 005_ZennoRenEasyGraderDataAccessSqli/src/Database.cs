@@ -13,10 +13,11 @@ namespace ZennoRen.EasyGrader.DataAccess.SqliteNetPcl
     {
         public SQLiteConnectionString ConnectionString { get; private set; }
         public bool IsInitialized { get; private set; }
+        private SQLiteConnection MemoryConnection { get; }
 
         /// <summary>
-        /// Parameterless form uses a ConnectionBuilder with no name, so the store is the ":memory:"
-        /// source.
+        /// Parameterless form uses a ConnectionBuilder with no name, so the store is a new one in
+        /// memory. It lasts while a connection to it is open, so this database keeps one open.
         /// </summary>
         public Database()
         {
@@ -24,6 +25,7 @@ namespace ZennoRen.EasyGrader.DataAccess.SqliteNetPcl
 
             var builder = new ConnectionBuilder();
             ConnectionString = builder.GetConnectionString();
+            MemoryConnection = GetConnection();
 
             Initialize();
         }
@@ -79,15 +81,17 @@ namespace ZennoRen.EasyGrader.DataAccess.SqliteNetPcl
                 // Initialize tables that are empty or missing records
                 if (scaleCount < 1 || bandCount < 1)
                 {
-                    // Delete all the bands
+                    // Delete all the bands and scales, and number them from 1 again
                     connection.DeleteAll<Band>();
+                    connection.DeleteAll<Scale>();
+                    connection.Execute("DELETE FROM sqlite_sequence");
 
                     // Create and add first scale and its bands
                     connection.Insert(new Scale { Id = 1, Name = "Standard", LowerLimit = 0, UpperLimit = 100 });
-                    // Band ids per scale start at 1, 11 and 21, leaving room for up to ten bands
-                    // per scale without id clashes. Score is the lower bound of each band; for
-                    // example, 85 on the Standard scale falls under "B" (80) because it is below
-                    // 90.
+                    // AutoIncPK ignores the ids given here: scales are numbered 1 to 3 and bands 1
+                    // to 18 in this order, so each ScaleId names its scale. Score is the lower
+                    // bound of each band; for example, 85 on the Standard scale falls under "B"
+                    // (80) because it is below 90.
                     connection.Insert(new Band { Id = 1, ScaleId = 1, Score = 100, Grade = "A+", Point = 4, Description = "Excellent" });
                     connection.Insert(new Band { Id = 2, ScaleId = 1, Score = 90, Grade = "A", Point = 4, Description = "Very Good" });
                     connection.Insert(new Band { Id = 3, ScaleId = 1, Score = 80, Grade = "B", Point = 3, Description = "Good" });

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using SQLite;
 using Xunit;
 using ZennoRen.EasyGrader.DataAccess.Model;
 using ZennoRen.EasyGrader.DataAccess.SqliteNetPcl;
@@ -61,6 +62,48 @@ namespace EasyGrader.Tests
             Assert.False(await second.ScaleRepository.ContainsName("Honors"));
             Assert.False(await second.ScaleRepository.ContainsName("Alternate"));
             Assert.Equal(18, await second.BandRepository.Count());
+        }
+
+        [Fact]
+        public async Task ReopeningWithNoBandsSeedsEachScaleOnceWithItsBands()
+        {
+            var first = Open();
+            foreach (var scale in await first.ScaleRepository.RetrieveAll())
+            {
+                await first.BandRepository.DeleteByScale(scale);
+            }
+
+            var second = Open();
+
+            Assert.Equal(3, await second.ScaleRepository.Count());
+            var honors = await second.ScaleRepository.RetrieveByName("Honors");
+            var bands = await second.BandRepository.RetrieveByScale(honors);
+            Assert.Equal(new[] { 100, 94, 87, 80, 75, 0 }, bands.Select(b => b.Score).OrderByDescending(s => s));
+        }
+
+        [Fact]
+        public async Task InMemoryDatabaseKeepsItsTablesAndSeedBetweenConnections()
+        {
+            var source = new LocalDataSource(new Database());
+
+            Assert.Equal(3, await source.ScaleRepository.Count());
+            Assert.Equal(18, await source.BandRepository.Count());
+        }
+
+        [Fact]
+        public void NamedInMemoryStoreIsSharedByItsConnectionsAndMakesNoFile()
+        {
+            string name = Guid.NewGuid().ToString("N");
+            SQLiteConnectionString connectionString = new ConnectionBuilder(name).GetConnectionString();
+
+            using (var first = new SQLiteConnection(connectionString))
+            using (var second = new SQLiteConnection(connectionString))
+            {
+                first.CreateTable<Scale>();
+                Assert.NotEmpty(second.GetTableInfo("Scale"));
+            }
+
+            Assert.Empty(Directory.GetFiles(Directory.GetCurrentDirectory(), "*" + name + "*"));
         }
 
         [Fact]
