@@ -27,6 +27,7 @@ namespace ZennoRen.EasyGrader.Model
             myTotalQuestionCount = StartingTotalQuestions;
             Grades = new ObservableCollection<Grade>();
             myScale = StandardGradingScales.GetStandardScale();
+            myScale.PropertyChanged += Scale_PropertyChanged;
             UpdateGrades();
         }
 
