@@ -90,12 +90,10 @@ namespace ZennoRen.Advertising
 
             // The setters keep filtered copies, so empty ids and later outside edits do not reach
             // DeviceIds.
-            List<string> ids = deviceIds ?? new List<string>();
-            DeviceIds = ids;
+            DeviceIds = deviceIds ?? new List<string>();
 
             // Same as for device ids: empty keys or values are left out of AdUnits.
-            Dictionary<string, string> adUnits1 = adUnits ?? new Dictionary<string, string>();
-            AdUnits = adUnits1;
+            AdUnits = adUnits ?? new Dictionary<string, string>();
         }
     }
 }
