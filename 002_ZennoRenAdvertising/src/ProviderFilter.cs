@@ -15,7 +15,6 @@ namespace ZennoRen.Advertising
         public bool Validate(AdConfiguration config)
         {
             List<string> messages = new List<string>();
-            messages.Clear();
 
             // Dereferences config before the null-conditional further down, so a null config
             // throws here.
@@ -26,7 +25,7 @@ namespace ZennoRen.Advertising
                     if (config?.AdUnits.Count > 0)
                     {
                         int count = 0, invalid = 0;
-                        foreach (System.Collections.Generic.KeyValuePair<string, string> ad in config.AdUnits)
+                        foreach (KeyValuePair<string, string> ad in config.AdUnits)
                         {
                             // An ad unit failing the pattern only adds a message, which still
                             // makes the whole check fail.
@@ -54,11 +53,6 @@ namespace ZennoRen.Advertising
             else
             {
                 messages.Add($"No AppId was found found.");
-            }
-
-            if (messages.Count == 0)
-            {
-                return true;
             }
 
             return messages.Count == 0;
