@@ -68,13 +68,11 @@ namespace ZennoRen.EasyGrader.DataAccess.SqliteNetPcl
         /// </returns>
         public async Task<int> Create(Scale item)
         {
-            // Holds the count returned by InsertAsync, not the new row's id, despite the variable
-            // name.
-            int NewRecordId = 0;
+            int NumberOfRecordsChanged = 0;
             var connection = Database.GetAsyncConnection();
-            NewRecordId = await connection.InsertAsync(item).ConfigureAwait(false);
+            NumberOfRecordsChanged = await connection.InsertAsync(item).ConfigureAwait(false);
             await connection.CloseAsync().ConfigureAwait(false);
-            return NewRecordId;
+            return NumberOfRecordsChanged;
         }
 
         /// <summary>
