@@ -125,7 +125,7 @@ namespace ZennoRen.EasyGrader.Model
                 // The decimal math keeps the fraction, and Convert.ToInt32 rounds half to even.
                 // For example, 5 of 8 gives 62.5, which rounds to 62, and 7 of 8 gives 87.5, which
                 // rounds to 88.
-                return Convert.ToInt32(((decimal)CorrectAnswerCount / (decimal)TotalQuestionCount) * 100);
+                return Convert.ToInt32(((decimal)CorrectAnswerCount / TotalQuestionCount) * 100);
             }
         }
 
