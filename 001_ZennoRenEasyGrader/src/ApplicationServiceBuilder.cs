@@ -83,10 +83,8 @@ namespace ZennoRen.EasyGrader
             // One SettingsService instance backs both the settings and theme-settings
             // registrations, so a change made through either interface is seen by both.
             DependencyService.RegisterSingleton<ZennoRen.EasyGrader.Services.ISettingsService>( primarySettings );
-            // The settings object must implement IThemeSettingsService, or this cast throws
-            // InvalidCastException at startup.
-            DependencyService.RegisterSingleton<IThemeSettingsService>( (IThemeSettingsService)primarySettings );
-            DependencyService.RegisterSingleton<IThemeService>( new ThemeService( (IThemeSettingsService)primarySettings, primaryResource ) );
+            DependencyService.RegisterSingleton<IThemeSettingsService>( primarySettings );
+            DependencyService.RegisterSingleton<IThemeService>( new ThemeService( primarySettings, primaryResource ) );
             DependencyService.RegisterSingleton<IFontService>( new FontService( primaryResource ) );
             DependencyService.RegisterSingleton<IDisplayService>( new DisplayService( DeviceDisplay.MainDisplayInfo.Width, DeviceDisplay.MainDisplayInfo.Height, DeviceDisplay.MainDisplayInfo.Density ) );
             // Initialize must run before Start, otherwise LoggingService is still null when it is
