@@ -32,7 +32,7 @@ namespace ZennoRen.EasyGrader
             Routing.RegisterRoute("CalculatorPage", typeof(View.CalculatorPage));
             Routing.RegisterRoute("ChartPage", typeof(View.ChartPage));
 
-            LayoutChanged += MainPage_LayoutChanged;
+            LayoutChanged += AppShell_LayoutChanged;
 
             // Width and Height are still -1 before the first layout pass, so the view model first
             // sees -1 by -1. Real sizes follow through LayoutChanged.
@@ -43,7 +43,7 @@ namespace ZennoRen.EasyGrader
 
         #region EventHandlers
 
-        private void MainPage_LayoutChanged(object sender, System.EventArgs e)
+        private void AppShell_LayoutChanged(object sender, System.EventArgs e)
         {
             ViewModel.LayoutChanged(Width, Height);
         }
@@ -88,7 +88,7 @@ namespace ZennoRen.EasyGrader
             if (!mDisposed)
             {
 
-                LayoutChanged -= MainPage_LayoutChanged;
+                LayoutChanged -= AppShell_LayoutChanged;
 
             }
 
