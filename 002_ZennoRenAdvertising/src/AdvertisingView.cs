@@ -4,19 +4,17 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
-using AdView = Xamarin.Forms.View;
-
 namespace ZennoRen.Advertising
 {
     /// <summary>
     /// Xamarin.Forms element that the exported AdvertisingRenderer turns into a native banner;
     /// AdUnitType names the key looked up in the configured ad units.
     /// </summary>
-    public class AdvertisingView : AdView
+    public class AdvertisingView : View
     {
         private static readonly string cDefaultValue = "";
 
-        public static readonly BindableProperty adUnitTypeProperty = BindableProperty.Create(
+        public static readonly BindableProperty AdUnitTypeProperty = BindableProperty.Create(
             "AdUnitType",
             typeof(string),
             typeof(AdvertisingView),
@@ -28,9 +26,9 @@ namespace ZennoRen.Advertising
             
             // Defaults to an empty string, so an unset element asks for the ad unit keyed by an
             // empty string.
-            get => (string)GetValue(adUnitTypeProperty);
+            get => (string)GetValue(AdUnitTypeProperty);
 
-            set => SetValue(adUnitTypeProperty, value);
+            set => SetValue(AdUnitTypeProperty, value);
         }
     }
 }
