@@ -1,0 +1,12 @@
+namespace ZennoRen.Advertising
+{
+    public enum AdFormat
+    {
+        Banner,
+        Interstitial,
+        InterstitialVideo,
+        RewardedVideo,
+        NativeAdvanced,
+        NativeAdvancedVideo
+    }
+}
