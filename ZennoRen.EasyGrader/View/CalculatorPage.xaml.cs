@@ -17,10 +17,10 @@ namespace ZennoRen.EasyGrader.View
     {
       InitializeComponent();
       // Must run after InitializeComponent, because the named entries are only assigned there.
-      ApplyBindings();
+      BindCalculator();
     }
 
-    private void ApplyBindings()
+    private void BindCalculator()
     {
       // Paths resolve against the page's BindingContext, which this page never sets itself.
       this.SetBinding(TitleProperty, "Title");
