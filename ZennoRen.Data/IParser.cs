@@ -9,7 +9,7 @@ namespace ZennoRen.Data {
     /// <summary>
     /// Parse a formatted string into an enumerable of the given type.
     /// </summary>
-    public interface IParser<T, I> where T : IIndexedEntity<I> {
+    public interface IParser<T, TId> where T : IIndexedEntity<TId> {
 
         /// <summary>
         /// Parses a string into an enumerable of the generic type.

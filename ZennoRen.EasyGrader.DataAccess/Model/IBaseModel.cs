@@ -3,8 +3,8 @@ namespace ZennoRen.EasyGrader.DataAccess.Model
     /// <summary>
     /// Shared by Band and Scale so code can read and set the key of either model through one type.
     /// </summary>
-    public interface IBaseModel<I>
+    public interface IBaseModel<TId>
     {
-        I Id { get; set; }
+        TId Id { get; set; }
     }
 }
