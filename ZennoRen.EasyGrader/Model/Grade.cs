@@ -41,7 +41,7 @@ namespace ZennoRen.EasyGrader.Model
             {
                 // Accepts 0 to TotalQuestionCount inclusive, so IncorrectAnswerCount never goes
                 // negative. With 10 questions, setting 7 makes the incorrect count 3.
-                if (value <= myTotalQuestionCount && value >= 0)
+                if (value <= myTotalQuestionCount && value >= MinimumQuestions)
                 {
                     SetProperty(ref myCorrectAnswerCount, value);
                     // The backing field is set directly so the two setters do not call each other.
@@ -71,7 +71,7 @@ namespace ZennoRen.EasyGrader.Model
             }
             set
             {
-                if (value <= myTotalQuestionCount && value >= 0)
+                if (value <= myTotalQuestionCount && value >= MinimumQuestions)
                 {
                     SetProperty(ref myIncorrectAnswerCount, value);
                     // MinimumQuestions is 0, so this is total minus incorrect. With 10 questions
